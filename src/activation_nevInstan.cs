@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class activation_nevInstan : MonoBehaviour {
+	public NevMeshInstan nmesh;
+	// Use this for initialization
+	void Start () {
+		nmesh.enabled=false;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		if (!Score.isPausee){
+			if (FPSInputController.attack){
+				nmesh.enabled=true;
+				}
+		}
+	}
+}
