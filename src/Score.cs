@@ -124,10 +124,13 @@ public class Score : MonoBehaviour {
 
 	}
 	/// <summary>
-	/// This sets the current scene's restart flag, using the same mapping as Start, before the
-	/// scene reloads.
+	/// This sets the current scene's restart flag, using the same mapping as Start with scene 1 on
+	/// TimerClass, before the scene reloads.
 	/// </summary>
 	void Slow (){
+		if(Application.loadedLevel == 1){
+			TimerClass.levelRestart = true;
+		}
 		if(Application.loadedLevel == 2){
 			TimerClass1.levelRestart = true;
 		}

@@ -57,7 +57,7 @@ public class TimerClass3 : MonoBehaviour {
 	void Update () {
 		// nex stays true once set. Update does not clear it, so the win screen stays up until the
 		// objective screen opens.
-		if (enemyLength == 6) {
+		if (enemyLength == 6 && !level_second) {
 			
 			nex= true;
 		}

@@ -56,8 +56,8 @@ public class TimerClass4 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// nex stays true once set. The "LevelClear" print repeats every frame while the count is
-		// 8.
-		if (enemyLength == 8) {
+		// 8 and the objective screen is not open.
+		if (enemyLength == 8 && !level_second) {
 			
 			print ("LevelClear");
 			nex= true;

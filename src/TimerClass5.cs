@@ -65,7 +65,7 @@ public class TimerClass5 : MonoBehaviour {
 	void Update () {
         // Exact equality: if enemyLength skips past 10 the win screen never appears, so whatever
         // increments it must step by one.
-        if (enemyLength == 10)
+        if (enemyLength == 10 && !level_second)
         {
             print("LevelClear");
             nex = true;

@@ -67,7 +67,7 @@ public class TimerClass6 : MonoBehaviour {
     {
         // Exact equality: if enemyLength skips past 12 the win screen never appears, so whatever
         // increments it must step by one.
-        if (enemyLength == 12)
+        if (enemyLength == 12 && !level_second)
         {
             print("LevelClear");
             nex = true;

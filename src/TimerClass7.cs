@@ -65,7 +65,7 @@ public class TimerClass7 : MonoBehaviour {
 	void Update () {
         // Exact equality: if enemyLength skips past 14 the win screen never appears, so whatever
         // increments it must step by one.
-        if (enemyLength == 14)
+        if (enemyLength == 14 && !level_second)
         {
             print("LevelClear");
             nex = true;

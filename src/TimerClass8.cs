@@ -56,7 +56,7 @@ public class TimerClass8 : MonoBehaviour {
 
 		// Sixteen cleared enemies is the win condition for this level; the count must hit it
 		// exactly, so overshooting skips it.
-		if(enemyLength==16)
+		if(enemyLength==16 && !level_second)
 		{
 			print ("LevelClear");
 			nex=true;	

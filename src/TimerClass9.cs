@@ -55,7 +55,7 @@ public class TimerClass9 : MonoBehaviour {
 	void  Update (){
 
 		// Thirty cleared enemies wins this level, and the count must equal it exactly.
-		if(enemyLength==30)
+		if(enemyLength==30 && !level_second)
 		{
 			print ("LevelClear");
 			nex=true;	
