@@ -21,7 +21,7 @@ public abstract class GameTest : IDisposable {
 	{
 		firstValues = typeof(Score).Assembly.GetTypes()
 			.SelectMany(t => t.GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static))
-			.Where(f => !f.IsInitOnly && !f.IsLiteral && !f.FieldType.ContainsGenericParameters)
+			.Where(f => !f.IsInitOnly && !f.IsLiteral)
 			.ToDictionary(f => f, f => f.GetValue(null));
 	}
 
