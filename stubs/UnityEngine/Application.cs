@@ -50,17 +50,12 @@ namespace UnityEngine
 	{
 		public static void SetActivityIndicatorStyle(AndroidActivityIndicatorStyle style)
 		{
-			log("SetActivityIndicatorStyle " + style);
+			Application.log.Add("Handheld.SetActivityIndicatorStyle " + style);
 		}
 
 		public static void StartActivityIndicator()
 		{
-			log("StartActivityIndicator");
-		}
-
-		static void log(string call)
-		{
-			Application.log.Add("Handheld." + call);
+			Application.log.Add("Handheld.StartActivityIndicator");
 		}
 	}
 
