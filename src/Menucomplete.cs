@@ -73,7 +73,9 @@ public class Menucomplete: MonoBehaviour {
 		first = true;
 		// Only the exact string "False" keeps music off. Any other stored value, including an
 		// unset key, is rewritten as "True", so OnGUI only ever sees one of those two strings.
+		// Music kept off mutes the global volume, as the music button does.
 		if (PlayerPrefs.GetString ("MusicOn") == "False") {
+			AudioListener.volume = 0;
 			PlayerPrefs.SetString ("MusicOn", "False");
 			PlayerPrefs.Save ();
 		} else {

@@ -159,7 +159,5 @@ public class Score : MonoBehaviour {
 			TimerClass9.levelRestart = true;
 		}
 		Application.LoadLevel (Application.loadedLevel);
-		Invoke ("Slow", 2f);
-		Application.LoadLevel (Application.loadedLevel);
 	}
 }

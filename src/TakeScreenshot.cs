@@ -12,10 +12,11 @@ public class takeScreenShot : MonoBehaviour {
 	{
 		if(Input.GetKeyDown(KeyCode.G))
 		{
-			// Forces a 640x1136 window before capturing so shots match that size.
+			// Asks for a 640x1136 window; the switch happens when the frame ends, so the name records the
+			// size asked for, and the shot is not scaled up.
 			Screen.SetResolution(640, 1136, false);
-			resolution = "" + Screen.width + "X" + Screen.height;
-			Application.CaptureScreenshot("ScreenShot-" + resolution + "-" + PlayerPrefs.GetInt("number", 0) + ".png",2);
+			resolution = "640X1136";
+			Application.CaptureScreenshot("ScreenShot-" + resolution + "-" + PlayerPrefs.GetInt("number", 0) + ".png");
 			// The counter lives in PlayerPrefs, so file names keep counting up across sessions.
 			PlayerPrefs.SetInt("number", PlayerPrefs.GetInt("number", 0) + 1);
 		}	

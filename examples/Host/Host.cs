@@ -54,11 +54,16 @@ public class Host {
 		Send("OnGUI");
 		Input.keys.Clear();
 		Input.clicked = false;
-		// A scene load asked for during the frame happens at its end.
+		// A scene load or a resolution switch asked for during the frame happens at its end.
 		if (Application.levelToLoad >= 0) {
 			int index = Application.levelToLoad;
 			Application.levelToLoad = -1;
 			Load(index);
+		}
+		if (Screen.nextWidth > 0) {
+			Screen.width = Screen.nextWidth;
+			Screen.height = Screen.nextHeight;
+			Screen.nextWidth = 0;
 		}
 	}
 

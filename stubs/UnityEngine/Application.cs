@@ -35,9 +35,9 @@ namespace UnityEngine
 			log.Add("Quit");
 		}
 
-		public static void CaptureScreenshot(string filename, int superSize)
+		public static void CaptureScreenshot(string filename, int superSize = 1)
 		{
-			log.Add("CaptureScreenshot " + filename);
+			log.Add("CaptureScreenshot " + filename + (superSize > 1 ? " at " + superSize + "x the screen size" : ""));
 		}
 	}
 

@@ -27,11 +27,14 @@ namespace UnityEngine
 	{
 		public static int width = 1280;
 		public static int height = 720;
+		// Host side: the size asked for this frame (0 for none); as in Unity, the switch happens
+		// when the frame ends.
+		public static int nextWidth, nextHeight;
 
 		public static void SetResolution(int width, int height, bool fullscreen)
 		{
-			Screen.width = width;
-			Screen.height = height;
+			nextWidth = width;
+			nextHeight = height;
 		}
 	}
 

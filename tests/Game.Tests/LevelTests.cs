@@ -72,7 +72,16 @@ public class LevelTests : GameTest {
 	[Fact]
 	public void LaterLevelsWinOnTheirEnemyCountAndTheLastHasNoNextScene()
 	{
-		Play(10);
+		int[] targets = { 6, 8, 10, 12, 14, 16 };
+		Play(4);
+		for (int level = 4; level < 10; level++) {
+			typeof(Score).Assembly.GetType("TimerClass" + (level - 1)).GetField("enemyLength").SetValue(null, targets[level - 4]);
+			host.Frame();
+			host.Click(0.5f, 0.65f);
+			host.Click(0.5f, 0.65f);
+			host.Wait(2.1f);
+			Assert.Equal(level + 1, Application.loadedLevel);
+		}
 		TimerClass9.enemyLength = 30;
 		host.Frame();
 		Assert.Equal(1, PlayerPrefs.GetInt("Level10Completed"));
@@ -148,7 +157,7 @@ public class LevelTests : GameTest {
 		Play(4);
 		host.Key(KeyCode.Z);
 		host.Key(KeyCode.Z);
-		Assert.True(Called("CaptureScreenshot ScreenShot0.png"));
-		Assert.True(Called("CaptureScreenshot ScreenShot1.png"));
+		Assert.True(Called("CaptureScreenshot ScreenShot0.png at 2x the screen size"));
+		Assert.True(Called("CaptureScreenshot ScreenShot1.png at 2x the screen size"));
 	}
 }

@@ -9,14 +9,15 @@ public class MenuTests : GameTest {
 	public void StartStoresTheAdFlagsSignsInAndSettlesTheAudioPreferences()
 	{
 		((LocalUser)Social.localUser).authenticated = false;
-		PlayerPrefs.SetString("MusicOn", "no");
-		PlayerPrefs.SetString("SoundOn", "False");
+		PlayerPrefs.SetString("MusicOn", "False");
+		PlayerPrefs.SetString("SoundOn", "no");
 		Play(0);
 		Assert.Equal(0, PlayerPrefs.GetInt("Banner", -1));
 		Assert.Equal(1, PlayerPrefs.GetInt("Intestritial"));
 		Assert.True(Social.localUser.authenticated);
-		Assert.Equal("True", PlayerPrefs.GetString("MusicOn"));
-		Assert.Equal("False", PlayerPrefs.GetString("SoundOn"));
+		Assert.Equal("False", PlayerPrefs.GetString("MusicOn"));
+		Assert.Equal(0, AudioListener.volume);
+		Assert.Equal("True", PlayerPrefs.GetString("SoundOn"));
 	}
 
 	[Fact]
