@@ -645,7 +645,7 @@ public class Menucomplete: MonoBehaviour {
 	}
 	void asd()
 	{
-		this.Load ();;
+		this.Load ();
 		Application.LoadLevel (2);
 
 	}
