@@ -510,48 +510,48 @@ public class Menucomplete: MonoBehaviour {
 
 			// A level N from 2 to 10 is unlocked only when LevelSelN holds exactly N. An unset key
 			// reads as 0 and counts as locked. Level 1 has no key and is always open.
-			int b = PlayerPrefs.GetInt ("LevelSel2");
-			int c=PlayerPrefs.GetInt ("LevelSel3");
-			int d=PlayerPrefs.GetInt ("LevelSel4");
-			int e=PlayerPrefs.GetInt ("LevelSel5");
-			int f=PlayerPrefs.GetInt ("LevelSel6");
-			int g=PlayerPrefs.GetInt ("LevelSel7");
-			int h=PlayerPrefs.GetInt ("LevelSel8");
-			int j=PlayerPrefs.GetInt ("LevelSel9");
-			int k=PlayerPrefs.GetInt ("LevelSel10");
+			int levelSel2 = PlayerPrefs.GetInt ("LevelSel2");
+			int levelSel3=PlayerPrefs.GetInt ("LevelSel3");
+			int levelSel4=PlayerPrefs.GetInt ("LevelSel4");
+			int levelSel5=PlayerPrefs.GetInt ("LevelSel5");
+			int levelSel6=PlayerPrefs.GetInt ("LevelSel6");
+			int levelSel7=PlayerPrefs.GetInt ("LevelSel7");
+			int levelSel8=PlayerPrefs.GetInt ("LevelSel8");
+			int levelSel9=PlayerPrefs.GetInt ("LevelSel9");
+			int levelSel10=PlayerPrefs.GetInt ("LevelSel10");
 			// Locked slots draw a lock-style button whose click is ignored. It sits in the same
 			// rect as the unlocked button, so each slot shows exactly one of the two.
-			if(b!=2){
+			if(levelSel2!=2){
 				GUI.Button (new Rect (Screen.width * 0.27f, Screen.height * 0.20f, Screen.width * 0.14f, Screen.height * 0.26f), string.Empty, guiSkin.customStyles[17]);
 
 			}
-			if(c!=3){
+			if(levelSel3!=3){
 				GUI.Button (new Rect (Screen.width * 0.44f, Screen.height * 0.20f, Screen.width * 0.14f, Screen.height * 0.26f), string.Empty, guiSkin.customStyles[17]);
 
 			}
-			if(d!=4){
+			if(levelSel4!=4){
 				GUI.Button (new Rect (Screen.width * 0.61f, Screen.height * 0.20f, Screen.width * 0.14f, Screen.height * 0.26f), string.Empty, guiSkin.customStyles[17]);
 
 			}
-			if(e!=5){
+			if(levelSel5!=5){
 				GUI.Button (new Rect (Screen.width * 0.78f, Screen.height * 0.20f, Screen.width * 0.14f, Screen.height * 0.26f), string.Empty, guiSkin.customStyles[17]);
 			}
-			if(f!=6){
+			if(levelSel6!=6){
 				GUI.Button (new Rect (Screen.width * 0.1f, Screen.height * 0.55f, Screen.width * 0.14f, Screen.height * 0.26f), string.Empty, guiSkin.customStyles[17]);
 			}
-			if(g!=7){
+			if(levelSel7!=7){
 				GUI.Button (new Rect (Screen.width * 0.27f, Screen.height * 0.55f, Screen.width * 0.14f, Screen.height * 0.26f), string.Empty, guiSkin.customStyles[17]);
 
 			}
-			if(h!=8){
+			if(levelSel8!=8){
 				GUI.Button (new Rect (Screen.width * 0.44f, Screen.height * 0.55f, Screen.width * 0.14f, Screen.height * 0.26f), string.Empty, guiSkin.customStyles[17]);
 
 			}
-			if(j!=9){
+			if(levelSel9!=9){
 				GUI.Button (new Rect (Screen.width * 0.61f, Screen.height * 0.55f, Screen.width * 0.14f, Screen.height * 0.26f), string.Empty, guiSkin.customStyles[17]);
 
 			}
-			if(k!=10){
+			if(levelSel10!=10){
 				GUI.Button (new Rect (Screen.width * 0.78f, Screen.height * 0.55f, Screen.width * 0.14f, Screen.height * 0.26f), string.Empty, guiSkin.customStyles[17]);
 
 			}
@@ -565,7 +565,7 @@ public class Menucomplete: MonoBehaviour {
 					start = true;
 					level = false;
 				}
-				if(b== 2){
+				if(levelSel2== 2){
 					if(GUI.Button(new Rect(Screen.width*0.27f,Screen.height*0.2f,Screen.width*0.14f,Screen.height*0.26f), string.Empty,guiSkin.customStyles[21]))
 					{
 
@@ -573,50 +573,50 @@ public class Menucomplete: MonoBehaviour {
 						start1 = true;
 						level = false;
 					}
-				}if(c== 3){
+				}if(levelSel3== 3){
 					if(GUI.Button(new Rect(Screen.width*0.44f,Screen.height*0.2f,Screen.width*0.14f,Screen.height*0.26f), string.Empty,guiSkin.customStyles[22]))
 					{
 						start2 = true;
 						level = false;
 					}
-				}if(d== 4){
+				}if(levelSel4== 4){
 					if(GUI.Button(new Rect(Screen.width*0.61f,Screen.height*0.2f,Screen.width*0.14f,Screen.height*0.26f), string.Empty,guiSkin.customStyles[23]))
 					{
 						start3 = true;
 						level = false;
 					}
-				}if(e== 5){
+				}if(levelSel5== 5){
 					if(GUI.Button(new Rect(Screen.width*0.78f,Screen.height*0.2f,Screen.width*0.14f,Screen.height*0.26f), string.Empty,guiSkin.customStyles[24]))
 					{
 						start4 = true;
 						level = false;
 					}
-				}if(f== 6){
+				}if(levelSel6== 6){
 					if(GUI.Button(new Rect(Screen.width*0.1f,Screen.height*0.55f,Screen.width*0.14f,Screen.height*0.26f), string.Empty,guiSkin.customStyles[25]))
 					{
 						start5 = true;
 
 						level = false;
 					}
-				}if(g== 7){
+				}if(levelSel7== 7){
 					if(GUI.Button(new Rect(Screen.width*0.27f,Screen.height*0.55f,Screen.width*0.14f,Screen.height*0.26f), string.Empty,guiSkin.customStyles[26]))
 					{
 						start6 = true;
 						level = false;
 					}
-				}if(h== 8){
+				}if(levelSel8== 8){
 					if(GUI.Button(new Rect(Screen.width*0.44f,Screen.height*0.55f,Screen.width*0.14f,Screen.height*0.26f), string.Empty,guiSkin.customStyles[27]))
 					{
 						start7 = true;
 						level = false;
 					}
-				}if(j== 9){
+				}if(levelSel9== 9){
 					if(GUI.Button(new Rect(Screen.width*0.61f,Screen.height*0.55f,Screen.width*0.14f,Screen.height*0.26f), string.Empty,guiSkin.customStyles[28]))
 					{
 						start8 = true;
 						level = false;
 					}
-				}if(k== 10){
+				}if(levelSel10== 10){
 					if(GUI.Button(new Rect(Screen.width*0.78f,Screen.height*0.55f,Screen.width*0.14f,Screen.height*0.26f), string.Empty,guiSkin.customStyles[29]))
 					{
 						start9 = true;
