@@ -11,7 +11,6 @@ public class Score : MonoBehaviour {
 	public UnityEngine.Texture scoree;
 	public UnityEngine.Texture best;
 	public UnityEngine.Texture kill;
-	int bestScore;
 	public static int kills;
 	public static int previousscore;
 	public UnityEngine.GUISkin guiSkin;
@@ -92,8 +91,7 @@ public class Score : MonoBehaviour {
 			PlayerPrefs.Save ();
 			// The test is >=, so an equal score also rewrites the best score.
 			if (score>=PlayerPrefs.GetInt("bestscore")) {
-				bestScore = score;
-				PlayerPrefs.SetInt ("bestscore", bestScore);
+				PlayerPrefs.SetInt ("bestscore", score);
 				PlayerPrefs.Save ();
 			}
 		}

@@ -2,8 +2,6 @@ using UnityEngine;
 
 public class takeScreenShot : MonoBehaviour {
 
-	private string resolution;
-
 	void Start () {
 
 	}
@@ -15,8 +13,7 @@ public class takeScreenShot : MonoBehaviour {
 			// Asks for a 640x1136 window; the switch happens when the frame ends, so the name records the
 			// size asked for, and the shot is not scaled up.
 			Screen.SetResolution(640, 1136, false);
-			resolution = "640X1136";
-			Application.CaptureScreenshot("ScreenShot-" + resolution + "-" + PlayerPrefs.GetInt("number", 0) + ".png");
+			Application.CaptureScreenshot("ScreenShot-640X1136-" + PlayerPrefs.GetInt("number", 0) + ".png");
 			// The counter lives in PlayerPrefs, so file names keep counting up across sessions.
 			PlayerPrefs.SetInt("number", PlayerPrefs.GetInt("number", 0) + 1);
 		}	
